@@ -4,7 +4,6 @@ using System.Configuration;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
-using System.Web;
 using System.Web.Services;
 
 /// <summary>

@@ -12,8 +12,6 @@ public sealed class MariaDbClientFactory : DbProviderFactory
     public static readonly MariaDbClientFactory Instance = new MariaDbClientFactory();
 
     public override DbConnection CreateConnection() { return new MariaDbConnection(); }
-    public override DbCommand CreateCommand() { return new MariaDbCommand(); }
-    public override DbParameter CreateParameter() { return new MySqlParameter(); }
 }
 
 public sealed class MariaDbConnection : DbConnection
@@ -66,14 +64,15 @@ public sealed class MariaDbCommand : DbCommand
         }
         MySqlCommand call = new MySqlCommand(exec.Groups[1].Value + "." + exec.Groups[2].Value, connection);
         call.CommandType = CommandType.StoredProcedure;
-        foreach (Match argument in Argument.Matches(exec.Groups[3].Value))
+        MatchCollection arguments = Argument.Matches(exec.Groups[3].Value);
+        foreach (Match argument in arguments)
         {
             MySqlParameter parameter = call.Parameters.AddWithValue(argument.Groups[1].Value, outer.Parameters[argument.Groups[2].Value].Value);
             if (argument.Groups[3].Success) parameter.Direction = ParameterDirection.InputOutput;
         }
         outer.Parameters["@RETURN_VALUE"].Value = 0;
         T result = execute(call);
-        foreach (Match argument in Argument.Matches(exec.Groups[3].Value))
+        foreach (Match argument in arguments)
             if (argument.Groups[3].Success) outer.Parameters[argument.Groups[2].Value].Value = call.Parameters[argument.Groups[1].Value].Value;
         return result;
     }
