@@ -1,5 +1,3 @@
-using System.Web;
-
 /// <summary>
 /// Flat tree-view node; RootId, ItemId and ParentId are plain ints, so nullable ids from the
 /// database results must be converted before they are set here.

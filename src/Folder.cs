@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Web;
 
 /// <summary>
 /// Folder tree node; subFolder starts empty, never null, so callers can add children directly.
